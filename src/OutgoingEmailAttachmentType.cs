@@ -1,0 +1,11 @@
+namespace PELDEBEX.ServerCluster.Server
+{   
+    /// <summary>
+    /// Kind of item attached to an outgoing e-mail.
+    /// </summary>
+    public enum OutgoingEmailAttachmentType
+	{
+		BusinessCard,		
+		Photo
+	}
+}
