@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace PELDEBEX.Utils.Common
 {
@@ -17,20 +18,7 @@ namespace PELDEBEX.Utils.Common
                 return true;
             }
 
-            if (list1 == null || list2 == null || list1.Count != list2.Count)
-            {
-                return false;
-            }
-
-            for (int i = 0; i < list1.Count; i++)
-            {
-                if (!EqualityComparer<T>.Default.Equals(list1[i], list2[i]))
-                {
-                    return false;
-                }
-            }
-
-            return true;
+            return list1 != null && list2 != null && list1.SequenceEqual(list2);
         }
 
         /// <summary>
