@@ -106,7 +106,7 @@ namespace PELDEBEX.ServerCluster.Server
 
             // Goes through the overloaded operator, which returns false for a null argument before
             // calling Equals, so this does not recurse.
-            if (other == (FormConfig)null)
+            if (other == null)
             {
                 return false;
             }

@@ -94,7 +94,7 @@ namespace PELDEBEX.ServerCluster.Server
 
             // Uses the overloaded operator, which tests for null before calling Equals, so no
             // recursion.
-            if (other == (InfoFloMobileConfig)null)
+            if (other == null)
             {
                 return false;
             }
