@@ -134,8 +134,7 @@ namespace PELDEBEX.ServerCluster.Server
                 return false;
             }
 
-            var o = (FormConfig)obj;
-            return Equals(o);
+            return Equals((FormConfig)obj);
         }
 
         public static bool operator ==(FormConfig obj1, FormConfig obj2)

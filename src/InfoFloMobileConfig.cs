@@ -122,8 +122,7 @@ namespace PELDEBEX.ServerCluster.Server
                 return false;
             }
 
-            var o = (InfoFloMobileConfig)obj;
-            return Equals(o);
+            return Equals((InfoFloMobileConfig)obj);
         }
 
         public static bool operator ==(InfoFloMobileConfig obj1, InfoFloMobileConfig obj2)
